@@ -21,7 +21,7 @@ public class fnEnCryptSHA
             return new SqlBinary(_hash);
         }
         else
-            return (SqlBinary)(byte[])null;
+            return null;
     }
     public static SqlBinary GetBinaryToSha256(SqlBinary _str)
     {
@@ -33,7 +33,7 @@ public class fnEnCryptSHA
             return new SqlBinary(_hash);
         }
         else
-            return (SqlBinary)(byte[])null;
+            return null;
     }
     public static SqlBinary GetStringToSha512(SqlString _str)
     {
@@ -45,7 +45,7 @@ public class fnEnCryptSHA
             return new SqlBinary(_hash);
         }
         else
-            return (SqlBinary)(byte[])null;
+            return null;
     }
     public static SqlBinary GetBinaryToSha512(SqlBinary _str)
     {
@@ -57,6 +57,6 @@ public class fnEnCryptSHA
             return new SqlBinary(_hash);
         }
         else
-            return (SqlBinary)(byte[])null;
+            return null;
     }
 };
