@@ -23,11 +23,11 @@ public class fnEnCryptSHA
         else
             return null;
     }
-    public static SqlBinary GetBinaryToSha256(SqlBinary _str)
+    public static SqlBinary GetBinaryToSha256(SqlBinary _bin)
     {
-        if (!_str.IsNull)
+        if (!_bin.IsNull)
         {
-            byte[] _data = _str.Value;
+            byte[] _data = _bin.Value;
             SHA256Managed sha256 = new SHA256Managed();
             byte[] _hash = sha256.ComputeHash(_data);
             return new SqlBinary(_hash);
@@ -47,11 +47,11 @@ public class fnEnCryptSHA
         else
             return null;
     }
-    public static SqlBinary GetBinaryToSha512(SqlBinary _str)
+    public static SqlBinary GetBinaryToSha512(SqlBinary _bin)
     {
-        if (!_str.IsNull)
+        if (!_bin.IsNull)
         {
-            byte[] _data = _str.Value;
+            byte[] _data = _bin.Value;
             SHA512Managed sha512 = new SHA512Managed();
             byte[] _hash = sha512.ComputeHash(_data);
             return new SqlBinary(_hash);
